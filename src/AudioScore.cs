@@ -8,11 +8,11 @@ public class AudioScore : MonoBehaviour
     void Start()
     {
         GetComponent<AudioSource>().playOnAwake = false;
-        // Needs an AudioSource on the same object; each collision plays this clip.
+        // Needs an AudioSource on the same object; each trigger entry plays this clip.
         GetComponent<AudioSource>().clip = Points;
     }
 
-    private void OnCollisionEnter()
+    private void OnTriggerEnter2D(Collider2D other)
     {
         GetComponent<AudioSource>().Play();
     }

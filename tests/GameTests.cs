@@ -12,7 +12,7 @@ public class GameTests
     [InlineData(L + "mark1 OnTriggerEnter2D enemy", "master  100; .* mark1 WhiteBall")]
     [InlineData(L + "mark1 OnTriggerEnter2D player", "master  200; .* mark1 BlueBall")]
     [InlineData(L + "mark1 OnTriggerEnter2D player\nmark1 OnTriggerEnter2D player", "master  200;")]
-    [InlineData(L + "mark2 OnCollisionEnter enemy", "mark1 WhiteBall; mark2 WhiteBall playing Points")]
+    [InlineData(L + "mark2 OnTriggerEnter2D player", "mark1 WhiteBall; mark2 BlueBall playing Points")]
     [InlineData(L + "enemy OnCollisionEnter2D wall", @"enemy \(10, 16\)")]
     [InlineData(L + "enemy OnCollisionEnter2D wall2", @"enemy \(-10, -16\)")]
     [InlineData(L + "enemy OnCollisionEnter2D wall3", @"enemy \(10, -10\)")]
