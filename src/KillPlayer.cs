@@ -16,10 +16,10 @@ public class KillPlayer : MonoBehaviour
     }
 
     //Reload the scene, if the player collides with the enemy.
-    private void OnCollisionEnter2D(Collision2D Collision)
+    private void OnCollisionEnter2D(Collision2D collision)
     {
         // Only objects tagged Enemy count; MainMenu below must be in the build's scene list.
-        if(Collision.gameObject.tag == "Enemy")
+        if(collision.gameObject.tag == "Enemy")
         {
 
             anim.SetFloat("State", 400);
